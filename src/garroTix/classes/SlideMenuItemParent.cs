@@ -1,0 +1,13 @@
+namespace DrameTec.SlideMenu
+{
+	/// <summary>
+	/// Class for the Parent tags.
+	/// </summary>
+	public class Parent : SlideMenuItem
+	{
+		public Parent()
+		{
+			_itemType = 0;
+		}
+	}
+}
